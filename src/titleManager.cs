@@ -1,0 +1,257 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Handles title screen buttons. Each setting toggle is written to PlayerPrefs immediately, so the
+/// choice persists even if the player quits here.
+/// </summary>
+public class TitleManager : MonoBehaviour
+{
+    public GameObject panelFadeOutA;
+    public GameObject panelTitleBase;
+
+    public GameObject textMusicState;
+    public GameObject textSoundState;
+    public GameObject textLanguageState;
+    public GameObject textCredits;
+
+    public GameObject textSmallTitle;
+    public GameObject textSmallTitleBlack;
+    public GameObject textTitle;
+    public GameObject textTitleBlack;
+    public GameObject textEraseSavedData;
+
+    public SoundManager soundManager;
+
+    // Use this for initialization
+    void Start()
+    {
+        // Replaces any inspector-assigned value with the persistent tagged instance.
+        soundManager = GameObject.FindWithTag("soundManager").GetComponent<SoundManager>();
+
+        if (PreLoadManager.getMusicState() == 1)
+        {
+            textMusicState.GetComponent<Text>().text = "BGM ON";
+        }
+        else
+        {
+            textMusicState.GetComponent<Text>().text = "BGM OFF";
+        }
+
+        if(PreLoadManager.getSoundState() == 1)
+        {
+            textSoundState.GetComponent<Text>().text = "SE ON";
+        }
+        else
+        {
+            textSoundState.GetComponent<Text>().text = "SE OFF";
+        }
+
+        // For Japanese, the texts are left as they are in the scene; only English rewrites them
+        // here.
+        if(PreLoadManager.getLanguageState() == 1)
+        {
+            textLanguageState.GetComponent<Text>().text = "JAPANESE";
+        }
+        else
+        {
+            textLanguageState.GetComponent<Text>().text = "ENGLISH";
+            PreLoadManager.setLanguageState(0);
+
+            // These English texts must match those in the English branch of case 6.
+            textCredits.GetComponent<Text>().text = "Sound Effect\nザ・マッチメイカァズ2nd\n（osabisi.sakura.ne.jp/m2/）\n無料効果音で遊ぼう！（taira-komori.jpn.org）\n\nPhoto Material\nフリー素材ぱくたそ（www.pakutaso.com）\n\nTexture\nフリーテクスチャ素材館（free-texture.net）\n\nBGM & Jingle\nDOVA-SYNDROME（dova-s.jp）\n\nFonts\nM+ FONTS（mplus-fonts.osdn.jp）";
+            textSmallTitle.GetComponent<Text>().text = "Escape Game";
+            textSmallTitleBlack.GetComponent<Text>().text = "Escape Game";
+            textTitle.GetComponent<Text>().text = "Mysterious Classroom";
+            textTitleBlack.GetComponent<Text>().text = "Mysterious Classroom";
+            textEraseSavedData.GetComponent<Text>().text = "Would you like to erase saved data and start from the beginning?";
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+	/// <summary>
+	/// Mapping: 1 new game, 2 continue, 3 and 7/9 move the base panel, 4 to 6 toggle settings, 8
+	/// starts a new game without loading.
+	/// </summary>
+	public void PressButtonInTitleScene(int buttonNumber)
+    {
+        switch(buttonNumber)
+        {
+            // With a valid save, the panel moves to x -2000 instead of starting, and the game
+            // starts only after button 8. Without a save, the fade begins at once.
+            case 1:
+                if(SaveDataCheck())
+                {
+                    panelTitleBase.transform.localPosition = new Vector3(-2000, 0, 0);
+                }
+                else
+                {
+                    PreLoadManager.IsLoadingGame = false;
+                    panelFadeOutA.SetActive(true);
+                }
+
+                break;
+            // Continue falls back to a new game when the save is missing or fails validation.
+            case 2:
+                if(SaveDataCheck())
+                {
+                    PreLoadManager.IsLoadingGame = true;
+                }
+                else
+                {
+                    PreLoadManager.IsLoadingGame = false;
+                }
+
+                panelFadeOutA.SetActive(true);
+                break;
+            case 3:
+                // Panel positions are local x offsets: 0 shows the base view, -1000 and -2000 show
+                // the other views.
+                panelTitleBase.transform.localPosition = new Vector3(-1000, 0, 0);
+                break;
+            case 4:
+                if(PreLoadManager.getMusicState() == 0)
+                {
+                    PreLoadManager.setMusicState(1);
+                    textMusicState.GetComponent<Text>().text = "BGM ON";
+                }
+                else
+                {
+                    PreLoadManager.setMusicState(0);
+                    textMusicState.GetComponent<Text>().text = "BGM OFF";
+                }
+
+                PlayerPrefs.SetInt("CLASSROOMMUSICSTATE", PreLoadManager.getMusicState());
+                break;
+            case 5:
+                if (PreLoadManager.getSoundState() == 0)
+                {
+                    PreLoadManager.setSoundState(1);
+                    textSoundState.GetComponent<Text>().text = "SE ON";
+                }
+                else
+                {
+                    // Effects already playing are stopped first, since turning the setting off
+                    // only blocks new ones.
+                    soundManager.StopSoundEffect();
+
+                    PreLoadManager.setSoundState(0);
+                    textSoundState.GetComponent<Text>().text = "SE OFF";
+                }
+
+                PlayerPrefs.SetInt("CLASSROOMSOUNDSTATE", PreLoadManager.getSoundState());
+                break;
+            case 6:
+                if (PreLoadManager.getLanguageState() == 0)
+                {
+                    PreLoadManager.setLanguageState(1);
+                    textLanguageState.GetComponent<Text>().text = "JAPANESE";
+
+                    // Keep these Japanese texts consistent with what the scene shows by default,
+                    // since Start does not set them.
+                    textCredits.GetComponent<Text>().text = "効果音\nザ・マッチメイカァズ2nd\n（osabisi.sakura.ne.jp/m2/）\n無料効果音で遊ぼう！（taira-komori.jpn.org）\n\n写真素材\nフリー素材ぱくたそ（www.pakutaso.com）\n\nテクスチャ\nフリーテクスチャ素材館（free-texture.net）\n\nBGMとジングル\nDOVA-SYNDROME（dova-s.jp）\n\nフォント\nM+ FONTS（mplus-fonts.osdn.jp）";
+                    textSmallTitle.GetComponent<Text>().text = "脱出ゲーム";
+                    textSmallTitleBlack.GetComponent<Text>().text = "脱出ゲーム";
+                    textTitle.GetComponent<Text>().text = "謎の教室\nMysterious Classroom";
+                    textTitleBlack.GetComponent<Text>().text = "謎の教室\nMysterious Classroom";
+                    textEraseSavedData.GetComponent<Text>().text = "セーブデータがありました。\n\nセーブデータを消去して\n最初から始めますか？";
+                }
+                else
+                {
+                    PreLoadManager.setLanguageState(0);
+                    textLanguageState.GetComponent<Text>().text = "ENGLISH";
+
+                    textCredits.GetComponent<Text>().text = "Sound Effect\nザ・マッチメイカァズ2nd\n（osabisi.sakura.ne.jp/m2/）\n無料効果音で遊ぼう！（taira-komori.jpn.org）\n\nPhoto Material\nフリー素材ぱくたそ（www.pakutaso.com）\n\nTexture\nフリーテクスチャ素材館（free-texture.net）\n\nBGM & Jingle\nDOVA-SYNDROME（dova-s.jp）\n\nFonts\nM+ FONTS（mplus-fonts.osdn.jp）";
+                    textSmallTitle.GetComponent<Text>().text = "Escape Game";
+                    textSmallTitleBlack.GetComponent<Text>().text = "Escape Game";
+                    textTitle.GetComponent<Text>().text = "Mysterious Classroom";
+                    textTitleBlack.GetComponent<Text>().text = "Mysterious Classroom";
+                    textEraseSavedData.GetComponent<Text>().text = "Would you like to erase saved data and start from the beginning?";
+                }
+
+                PlayerPrefs.SetInt("CLASSROOMLANGUAGESTATE", PreLoadManager.getLanguageState());
+                break;
+            case 7:
+                panelTitleBase.transform.localPosition = new Vector3(0, 0, 0);
+                break;
+            case 8:
+                PreLoadManager.IsLoadingGame = false;
+                panelFadeOutA.SetActive(true);
+                break;
+            case 9:
+                panelTitleBase.transform.localPosition = new Vector3(0, 0, 0);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// The save is a comma-separated list read as 16 integers. Fields after the 16th are ignored.
+    /// Returns false if the key is missing, there are fewer than 16 fields, any field is not an
+    /// int, or any value is out of range.
+    /// </summary>
+    private bool SaveDataCheck()
+    {
+        // "no" is the missing-key marker, so a save stored as exactly "no" also counts as no save.
+        string str = PlayerPrefs.GetString("CLASSROOMSAVEDATA", "no");
+
+        if (str == "no")
+        {
+            return false;
+        }
+        else
+        {
+            try
+            {
+                string[] tokens = str.Split(',');
+                // Example: 16 comma-separated zeros pass; 15 fields throw on tokens[15] and return
+                // false.
+                int item1State = int.Parse(tokens[0]);
+                int item2State = int.Parse(tokens[1]);
+                int box1OpenState = int.Parse(tokens[2]);
+                int box2OpenState = int.Parse(tokens[3]);
+                int key1EraseState = int.Parse(tokens[4]);
+                int key2EraseState = int.Parse(tokens[5]);
+                int box2DoubleLockUnlockState = int.Parse(tokens[6]);
+                int box12StorageState = int.Parse(tokens[7]);
+                int safeOpenState = int.Parse(tokens[8]);
+                int wallbox1OpenState = int.Parse(tokens[9]);
+                int wallboxCoinState = int.Parse(tokens[10]);
+                int wallbox2KeyBoxOpenState = int.Parse(tokens[11]);
+                int wallbox2KeyBox1State = int.Parse(tokens[12]);
+                int wallbox2KeyBox2State = int.Parse(tokens[13]);
+                int wallbox2KeyBox3State = int.Parse(tokens[14]);
+                int wallbox2KeyBox4State = int.Parse(tokens[15]);
+
+                // Ranges differ per field: item2State allows 0 to 3, key2EraseState allows 0 to 4,
+                // and every other field allows 0 to 2.
+                if (item1State < 0 || item1State > 2) return false;
+                if (item2State < 0 || item2State > 3) return false;
+                if (box1OpenState < 0 || box1OpenState > 2) return false;
+                if (box2OpenState < 0 || box2OpenState > 2) return false;
+                if (key1EraseState < 0 || key1EraseState > 2) return false;
+                if (key2EraseState < 0 || key2EraseState > 4) return false;
+                if (box2DoubleLockUnlockState < 0 || box2DoubleLockUnlockState > 2) return false;
+                if (box12StorageState < 0 || box12StorageState > 2) return false;
+                if (safeOpenState < 0 || safeOpenState > 2) return false;
+                if (wallbox1OpenState < 0 || wallbox1OpenState > 2) return false;
+                if (wallboxCoinState < 0 || wallboxCoinState > 2) return false;
+                if (wallbox2KeyBoxOpenState < 0 || wallbox2KeyBoxOpenState > 2) return false;
+                if (wallbox2KeyBox1State < 0 || wallbox2KeyBox1State > 2) return false;
+                if (wallbox2KeyBox2State < 0 || wallbox2KeyBox2State > 2) return false;
+                if (wallbox2KeyBox3State < 0 || wallbox2KeyBox3State > 2) return false;
+                if (wallbox2KeyBox4State < 0 || wallbox2KeyBox4State > 2) return false;
+
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}
