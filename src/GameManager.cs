@@ -2360,7 +2360,7 @@ public class GameManager : MonoBehaviour
                     "If you tap the screen when the item is selected, you may be able to use the item.";
                     textHowToPlay3.GetComponent<Text>().text =
                     "If you tap the selected item again, you can enlarge it and check it.\n" +
-                    "By tapping the X button ont the upper right, you can erase the enlarged display.";
+                    "By tapping the X button on the upper right, you can erase the enlarged display.";
                     textHowToPlay4.GetComponent<Text>().text =
                     "Sometimes it is possible to use another item for the enlarged item.";
                     textCredits.GetComponent<Text>().text =
