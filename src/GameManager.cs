@@ -495,7 +495,7 @@ public class GameManager : MonoBehaviour
                 }
 
                 // canAndSmallKey goes 1 can, 2 opened can, 3 small key, 4 key used. States 2 and 3
-                // swap the button sprite; state 4 only greys it.
+                // swap the button sprite; state 4 shows the small key greyed.
                 if (canAndSmallKeyState >= 1)
                 {
                     imageBlueBoxOpen.GetComponent<Image>().sprite = pictureBlueBoxOpenWithoutCan;
@@ -510,6 +510,7 @@ public class GameManager : MonoBehaviour
                     }
                     else if (canAndSmallKeyState == 4)
                     {
+                        buttonItemCanAndSmallKey.GetComponent<Image>().sprite = pictureSmallKey;
                         buttonItemCanAndSmallKey.GetComponent<Image>().color =
                             new Color(1f, 1f, 1f, 0.2f);
                     }
@@ -1621,9 +1622,10 @@ public class GameManager : MonoBehaviour
         }
         else if (itemName == "smallKey")
         {
-            // The small key counts as used only while the wall box is locked. It puts
-            // canAndSmallKey into its final state 4 and opens the unlocked wall box view.
-            if (wallBoxState == 0 && selectedItem == "canAndSmallKey")
+            // The small key (state 3, not the can) counts as used only while the wall box is
+            // locked. It puts canAndSmallKey into its final state 4 and opens the unlocked wall
+            // box view.
+            if (wallBoxState == 0 && selectedItem == "canAndSmallKey" && canAndSmallKeyState == 3)
             {
                 soundManager.PlaySoundEffect(soundUseHexWrenchCanOpenerSmallKey);
                 selectedItem = "no";
