@@ -2592,8 +2592,7 @@ public class GameManager : MonoBehaviour
         savingData.Append(safeState);
         savingData.Append(",");
         savingData.Append(exitState);
-        string loadCalenderData = savingData.ToString();
-        PlayerPrefs.SetString("CLASSROOMSAVEDATA", loadCalenderData);
+        PlayerPrefs.SetString("CLASSROOMSAVEDATA", savingData.ToString());
         // Flushes to disk now rather than waiting for a normal quit, so progress survives if the
         // app is killed.
         PlayerPrefs.Save();
