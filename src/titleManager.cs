@@ -197,9 +197,9 @@ public class TitleManager : MonoBehaviour
     private bool SaveDataCheck()
     {
         // "no" is the missing-key marker, so a save stored as exactly "no" also counts as no save.
-        string str = PlayerPrefs.GetString("CLASSROOMSAVEDATA", "no");
+        string saveData = PlayerPrefs.GetString("CLASSROOMSAVEDATA", "no");
 
-        if (str == "no")
+        if (saveData == "no")
         {
             return false;
         }
@@ -207,44 +207,44 @@ public class TitleManager : MonoBehaviour
         {
             try
             {
-                string[] tokens = str.Split(',');
+                string[] tokens = saveData.Split(',');
                 // Example: 16 comma-separated zeros pass; 15 fields throw on tokens[15] and return
                 // false.
-                int item1State = int.Parse(tokens[0]);
-                int item2State = int.Parse(tokens[1]);
-                int box1OpenState = int.Parse(tokens[2]);
-                int box2OpenState = int.Parse(tokens[3]);
-                int key1EraseState = int.Parse(tokens[4]);
-                int key2EraseState = int.Parse(tokens[5]);
-                int box2DoubleLockUnlockState = int.Parse(tokens[6]);
-                int box12StorageState = int.Parse(tokens[7]);
-                int safeOpenState = int.Parse(tokens[8]);
-                int wallbox1OpenState = int.Parse(tokens[9]);
-                int wallboxCoinState = int.Parse(tokens[10]);
-                int wallbox2KeyBoxOpenState = int.Parse(tokens[11]);
-                int wallbox2KeyBox1State = int.Parse(tokens[12]);
-                int wallbox2KeyBox2State = int.Parse(tokens[13]);
-                int wallbox2KeyBox3State = int.Parse(tokens[14]);
-                int wallbox2KeyBox4State = int.Parse(tokens[15]);
+                int remoteControllerState = int.Parse(tokens[0]);
+                int greenBoxState = int.Parse(tokens[1]);
+                int chalkboardEraserState = int.Parse(tokens[2]);
+                int hexWrenchState = int.Parse(tokens[3]);
+                int canOpenerState = int.Parse(tokens[4]);
+                int canAndSmallKeyState = int.Parse(tokens[5]);
+                int exitKeyState = int.Parse(tokens[6]);
+                int lockerState = int.Parse(tokens[7]);
+                int cabinetDrawer1State = int.Parse(tokens[8]);
+                int smallChalkboardState = int.Parse(tokens[9]);
+                int redBoxState = int.Parse(tokens[10]);
+                int blueBoxState = int.Parse(tokens[11]);
+                int wallBoxState = int.Parse(tokens[12]);
+                int lockerStairwayState = int.Parse(tokens[13]);
+                int safeState = int.Parse(tokens[14]);
+                int exitState = int.Parse(tokens[15]);
 
-                // Ranges differ per field: item2State allows 0 to 3, key2EraseState allows 0 to 4,
-                // and every other field allows 0 to 2.
-                if (item1State < 0 || item1State > 2) return false;
-                if (item2State < 0 || item2State > 3) return false;
-                if (box1OpenState < 0 || box1OpenState > 2) return false;
-                if (box2OpenState < 0 || box2OpenState > 2) return false;
-                if (key1EraseState < 0 || key1EraseState > 2) return false;
-                if (key2EraseState < 0 || key2EraseState > 4) return false;
-                if (box2DoubleLockUnlockState < 0 || box2DoubleLockUnlockState > 2) return false;
-                if (box12StorageState < 0 || box12StorageState > 2) return false;
-                if (safeOpenState < 0 || safeOpenState > 2) return false;
-                if (wallbox1OpenState < 0 || wallbox1OpenState > 2) return false;
-                if (wallboxCoinState < 0 || wallboxCoinState > 2) return false;
-                if (wallbox2KeyBoxOpenState < 0 || wallbox2KeyBoxOpenState > 2) return false;
-                if (wallbox2KeyBox1State < 0 || wallbox2KeyBox1State > 2) return false;
-                if (wallbox2KeyBox2State < 0 || wallbox2KeyBox2State > 2) return false;
-                if (wallbox2KeyBox3State < 0 || wallbox2KeyBox3State > 2) return false;
-                if (wallbox2KeyBox4State < 0 || wallbox2KeyBox4State > 2) return false;
+                // Ranges differ per field: greenBoxState allows 0 to 3, canAndSmallKeyState allows 0
+                // to 4, and every other field allows 0 to 2.
+                if (remoteControllerState < 0 || remoteControllerState > 2) return false;
+                if (greenBoxState < 0 || greenBoxState > 3) return false;
+                if (chalkboardEraserState < 0 || chalkboardEraserState > 2) return false;
+                if (hexWrenchState < 0 || hexWrenchState > 2) return false;
+                if (canOpenerState < 0 || canOpenerState > 2) return false;
+                if (canAndSmallKeyState < 0 || canAndSmallKeyState > 4) return false;
+                if (exitKeyState < 0 || exitKeyState > 2) return false;
+                if (lockerState < 0 || lockerState > 2) return false;
+                if (cabinetDrawer1State < 0 || cabinetDrawer1State > 2) return false;
+                if (smallChalkboardState < 0 || smallChalkboardState > 2) return false;
+                if (redBoxState < 0 || redBoxState > 2) return false;
+                if (blueBoxState < 0 || blueBoxState > 2) return false;
+                if (wallBoxState < 0 || wallBoxState > 2) return false;
+                if (lockerStairwayState < 0 || lockerStairwayState > 2) return false;
+                if (safeState < 0 || safeState > 2) return false;
+                if (exitState < 0 || exitState > 2) return false;
 
                 return true;
             }
