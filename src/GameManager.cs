@@ -1680,19 +1680,19 @@ public class GameManager : MonoBehaviour
         switch (currentPlace)
         {
 
-            case 1:
+            case wallNumberWall1:
                 currentPlace = wallNumberWall4;
                 break;
 
-            case 2:
+            case wallNumberWall2:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 3:
+            case wallNumberWall3:
                 currentPlace = wallNumberWall2;
                 break;
 
-            case 4:
+            case wallNumberWall4:
                 currentPlace = wallNumberWall3;
                 break;
         }
@@ -1704,19 +1704,19 @@ public class GameManager : MonoBehaviour
         switch (currentPlace)
         {
 
-            case 1:
+            case wallNumberWall1:
                 currentPlace = wallNumberWall2;
                 break;
 
-            case 2:
+            case wallNumberWall2:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 3:
+            case wallNumberWall3:
                 currentPlace = wallNumberWall4;
                 break;
 
-            case 4:
+            case wallNumberWall4:
                 currentPlace = wallNumberWall1;
                 break;
         }
@@ -1733,79 +1733,79 @@ public class GameManager : MonoBehaviour
         switch (currentPlace)
         {
 
-            case 5:
+            case wallNumberDesk1:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 6:
+            case wallNumberDesk2:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 7:
+            case wallNumberDesk3:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 8:
+            case wallNumberDesk4:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 9:
+            case wallNumberDesk5:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 10:
+            case wallNumberDesk6:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 11:
+            case wallNumberPencil1:
                 currentPlace = wallNumberDesk1;
                 break;
 
-            case 12:
+            case wallNumberPencil2:
                 currentPlace = wallNumberDesk2;
                 break;
 
-            case 13:
+            case wallNumberPencil3:
                 currentPlace = wallNumberDesk3;
                 break;
 
-            case 14:
+            case wallNumberPencil4:
                 currentPlace = wallNumberDesk4;
                 break;
 
-            case 15:
+            case wallNumberPencil5:
                 currentPlace = wallNumberDesk5;
                 break;
 
-            case 16:
+            case wallNumberPencil6:
                 currentPlace = wallNumberDesk6;
                 break;
 
-            case 17:
+            case wallNumberWall2Desk1:
                 currentPlace = wallNumberWall2;
                 break;
 
-            case 18:
+            case wallNumberDogPicture:
                 currentPlace = wallNumberWall2Desk1;
                 break;
 
-            case 19:
+            case wallNumberWall2Desk2:
                 currentPlace = wallNumberWall2;
                 break;
 
-            case 20:
+            case wallNumberTelevision:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 21:
+            case wallNumberCabinet:
                 currentPlace = wallNumberWall4;
                 break;
 
-            case 22:
+            case wallNumberCabinetFront:
                 currentPlace = wallNumberCabinet;
                 break;
 
-            case 23:
+            case wallNumberCabinetDrawer1Buttons:
                 // Leaving the cabinet button panel discards a half-entered sequence, so
                 // re-entering starts from the first press with the lights cleared.
                 cabinetButtonCorrect = 0;
@@ -1814,71 +1814,71 @@ public class GameManager : MonoBehaviour
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 24:
+            case wallNumberCabinetDrawer1Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 25:
+            case wallNumberCabinetDrawer2Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 26:
+            case wallNumberCabinetDrawer3Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 27:
+            case wallNumberCabinetDrawer4Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 28:
+            case wallNumberCabinetDrawer5Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 29:
+            case wallNumberCabinetDrawer6Open:
                 currentPlace = wallNumberCabinetFront;
                 break;
 
-            case 30:
+            case wallNumberLocker:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 31:
+            case wallNumberLockerButtons:
                 currentPlace = wallNumberLocker;
                 break;
 
-            case 32:
+            case wallNumberLockerOpen:
                 currentPlace = wallNumberLocker;
                 break;
 
-            case 33:
+            case wallNumberLockerShelf:
                 currentPlace = wallNumberLockerOpen;
                 break;
 
-            case 34:
+            case wallNumberLockerLetters:
                 currentPlace = wallNumberLockerOpen;
                 break;
 
-            case 35:
+            case wallNumberSmallChalkboard:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 36:
+            case wallNumberRedBox:
                 currentPlace = wallNumberWall4;
                 break;
 
-            case 37:
+            case wallNumberRedBoxButtons:
                 currentPlace = wallNumberRedBox;
                 break;
 
-            case 38:
+            case wallNumberRedBoxOpen:
                 currentPlace = wallNumberRedBox;
                 break;
 
-            case 39:
+            case wallNumberBlueBox:
                 currentPlace = wallNumberLockerOpen;
                 break;
 
-            case 40:
+            case wallNumberBlueBoxButtons:
                 // The blue box panel likewise resets its partial sequence on exit.
                 blueBoxButtonCorrect = 0;
                 blueBoxButtonPressed = 0;
@@ -1886,51 +1886,51 @@ public class GameManager : MonoBehaviour
                 currentPlace = wallNumberBlueBox;
                 break;
 
-            case 41:
+            case wallNumberBlueBoxOpen:
                 currentPlace = wallNumberBlueBox;
                 break;
 
-            case 42:
+            case wallNumberWallBox:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 43:
+            case wallNumberWallBoxUnlocked:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 44:
+            case wallNumberWallBoxOpen:
                 currentPlace = wallNumberWallBoxUnlocked;
                 break;
 
-            case 45:
+            case wallNumberBirdPicture:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 46:
+            case wallNumberLockerStairway:
                 currentPlace = wallNumberWall3;
                 break;
 
-            case 47:
+            case wallNumberBasement:
                 currentPlace = wallNumberLockerStairway;
                 break;
 
-            case 48:
+            case wallNumberBlueDrumLetters:
                 currentPlace = wallNumberBasement;
                 break;
 
-            case 49:
+            case wallNumberExitKeyhole:
                 currentPlace = wallNumberBasement;
                 break;
 
-            case 50:
+            case wallNumberSafe:
                 currentPlace = wallNumberWall1;
                 break;
 
-            case 51:
+            case wallNumberSafeButtons:
                 currentPlace = wallNumberSafe;
                 break;
 
-            case 52:
+            case wallNumberSafeOpen:
                 currentPlace = wallNumberSafe;
                 break;
 
@@ -1946,262 +1946,262 @@ public class GameManager : MonoBehaviour
         // right navigation, and every other place enables only Down.
         switch (currentPlace)
         {
-            case 1:
+            case wallNumberWall1:
                 panelWalls.transform.localPosition = new Vector3(0f, 0f, 0f);
                 EnableButtonLeftRight();
                 break;
 
-            case 2:
+            case wallNumberWall2:
                 panelWalls.transform.localPosition = new Vector3(-1000f, 0f, 0f);
                 EnableButtonLeftRight();
                 break;
 
-            case 3:
+            case wallNumberWall3:
                 panelWalls.transform.localPosition = new Vector3(-2000f, 0f, 0f);
                 EnableButtonLeftRight();
                 break;
 
-            case 4:
+            case wallNumberWall4:
                 panelWalls.transform.localPosition = new Vector3(-3000f, 0f, 0f);
                 EnableButtonLeftRight();
                 break;
 
-            case 5:
+            case wallNumberDesk1:
                 panelWalls.transform.localPosition = new Vector3(-4000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 6:
+            case wallNumberDesk2:
                 panelWalls.transform.localPosition = new Vector3(-5000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 7:
+            case wallNumberDesk3:
                 panelWalls.transform.localPosition = new Vector3(-6000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 8:
+            case wallNumberDesk4:
                 panelWalls.transform.localPosition = new Vector3(-7000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 9:
+            case wallNumberDesk5:
                 panelWalls.transform.localPosition = new Vector3(-8000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 10:
+            case wallNumberDesk6:
                 panelWalls.transform.localPosition = new Vector3(-9000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 11:
+            case wallNumberPencil1:
                 panelWalls.transform.localPosition = new Vector3(-10000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 12:
+            case wallNumberPencil2:
                 panelWalls.transform.localPosition = new Vector3(-11000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 13:
+            case wallNumberPencil3:
                 panelWalls.transform.localPosition = new Vector3(-12000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 14:
+            case wallNumberPencil4:
                 panelWalls.transform.localPosition = new Vector3(-13000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 15:
+            case wallNumberPencil5:
                 panelWalls.transform.localPosition = new Vector3(-14000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 16:
+            case wallNumberPencil6:
                 panelWalls.transform.localPosition = new Vector3(-15000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 20:
+            case wallNumberTelevision:
                 panelWalls.transform.localPosition = new Vector3(-16000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 35:
+            case wallNumberSmallChalkboard:
                 panelWalls.transform.localPosition = new Vector3(-17000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 50:
+            case wallNumberSafe:
                 panelWalls.transform.localPosition = new Vector3(-18000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 51:
+            case wallNumberSafeButtons:
                 panelWalls.transform.localPosition = new Vector3(-19000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 52:
+            case wallNumberSafeOpen:
                 panelWalls.transform.localPosition = new Vector3(-20000f, 0f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 17:
+            case wallNumberWall2Desk1:
                 panelWalls.transform.localPosition = new Vector3(0f, 1000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 18:
+            case wallNumberDogPicture:
                 panelWalls.transform.localPosition = new Vector3(-1000f, 1000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 19:
+            case wallNumberWall2Desk2:
                 panelWalls.transform.localPosition = new Vector3(-2000f, 1000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 30:
+            case wallNumberLocker:
                 panelWalls.transform.localPosition = new Vector3(0f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 31:
+            case wallNumberLockerButtons:
                 panelWalls.transform.localPosition = new Vector3(-1000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 32:
+            case wallNumberLockerOpen:
                 panelWalls.transform.localPosition = new Vector3(-2000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 33:
+            case wallNumberLockerShelf:
                 panelWalls.transform.localPosition = new Vector3(-3000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 34:
+            case wallNumberLockerLetters:
                 panelWalls.transform.localPosition = new Vector3(-4000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 39:
+            case wallNumberBlueBox:
                 panelWalls.transform.localPosition = new Vector3(-5000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 40:
+            case wallNumberBlueBoxButtons:
                 panelWalls.transform.localPosition = new Vector3(-6000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 41:
+            case wallNumberBlueBoxOpen:
                 panelWalls.transform.localPosition = new Vector3(-7000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 42:
+            case wallNumberWallBox:
                 panelWalls.transform.localPosition = new Vector3(-8000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 43:
+            case wallNumberWallBoxUnlocked:
                 panelWalls.transform.localPosition = new Vector3(-9000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 44:
+            case wallNumberWallBoxOpen:
                 panelWalls.transform.localPosition = new Vector3(-10000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 45:
+            case wallNumberBirdPicture:
                 panelWalls.transform.localPosition = new Vector3(-11000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 46:
+            case wallNumberLockerStairway:
                 panelWalls.transform.localPosition = new Vector3(-12000f, 2000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 21:
+            case wallNumberCabinet:
                 panelWalls.transform.localPosition = new Vector3(0f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 22:
+            case wallNumberCabinetFront:
                 panelWalls.transform.localPosition = new Vector3(-1000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 23:
+            case wallNumberCabinetDrawer1Buttons:
                 panelWalls.transform.localPosition = new Vector3(-2000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 24:
+            case wallNumberCabinetDrawer1Open:
                 panelWalls.transform.localPosition = new Vector3(-3000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 25:
+            case wallNumberCabinetDrawer2Open:
                 panelWalls.transform.localPosition = new Vector3(-4000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 26:
+            case wallNumberCabinetDrawer3Open:
                 panelWalls.transform.localPosition = new Vector3(-5000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 27:
+            case wallNumberCabinetDrawer4Open:
                 panelWalls.transform.localPosition = new Vector3(-6000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 28:
+            case wallNumberCabinetDrawer5Open:
                 panelWalls.transform.localPosition = new Vector3(-7000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 29:
+            case wallNumberCabinetDrawer6Open:
                 panelWalls.transform.localPosition = new Vector3(-8000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 36:
+            case wallNumberRedBox:
                 panelWalls.transform.localPosition = new Vector3(-9000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 37:
+            case wallNumberRedBoxButtons:
                 panelWalls.transform.localPosition = new Vector3(-10000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 38:
+            case wallNumberRedBoxOpen:
                 panelWalls.transform.localPosition = new Vector3(-11000f, 3000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 47:
+            case wallNumberBasement:
                 panelWalls.transform.localPosition = new Vector3(0f, 4000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 48:
+            case wallNumberBlueDrumLetters:
                 panelWalls.transform.localPosition = new Vector3(-1000f, 4000f, 0f);
                 EnableButtonDown();
                 break;
 
-            case 49:
+            case wallNumberExitKeyhole:
                 panelWalls.transform.localPosition = new Vector3(-2000f, 4000f, 0f);
                 EnableButtonDown();
                 break;
@@ -2235,15 +2235,15 @@ public class GameManager : MonoBehaviour
     {
         switch (wallNumber)
         {
-            case 25:
-            case 26:
-            case 27:
-            case 28:
-            case 29:
+            case wallNumberCabinetDrawer2Open:
+            case wallNumberCabinetDrawer3Open:
+            case wallNumberCabinetDrawer4Open:
+            case wallNumberCabinetDrawer5Open:
+            case wallNumberCabinetDrawer6Open:
                 soundManager.PlaySoundEffect(soundDrawer);
                 break;
 
-            case 44:
+            case wallNumberWallBoxOpen:
                 soundManager.PlaySoundEffect(soundSafeAndWallBoxOpen);
                 break;
         }
